@@ -42,8 +42,9 @@ public class GetUnclockLevel : MonoBehaviour {
     public int LevelsUnlocked;
     public void UnlockedAllLevels()
     {
-        // Saving the full array length makes the guard in RewardComplete stop any further rewards.
-        PlayerPrefs.SetInt("LevelsUnlocked", allLevels.Length);
+        // Saving the full array length, in the field too, makes the guard in RewardComplete stop any further rewards.
+        LevelsUnlocked = allLevels.Length;
+        PlayerPrefs.SetInt("LevelsUnlocked", LevelsUnlocked);
 
         for (int i = 0; i < allLevels.Length; i++)
         {

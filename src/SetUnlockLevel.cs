@@ -18,8 +18,8 @@ public class SetUnlockLevel : MonoBehaviour {
 	/// </summary>
 	public void Set_Unlock_Level(string levelName, int levelNumber) {
 		PlayerPrefs.SetInt(levelName, levelNumber);
-		// Overwrites any stored progress with this button's number.
-		PlayerPrefs.SetInt("LevelsUnlocked", levelNumber);
+		// Keeps stored progress that is already past this button's number.
+		PlayerPrefs.SetInt("LevelsUnlocked", System.Math.Max(levelNumber, PlayerPrefs.GetInt("LevelsUnlocked", 1)));
 		PlayerPrefs.Save();
 	}
 }

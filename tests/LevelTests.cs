@@ -28,6 +28,8 @@ public class LevelTests
         unlock.UI_Button.onClick.Invoke();
         Assert.Equal(4, PlayerPrefs.GetInt("level4", 0));
         Assert.Equal("1 2 3 4", Scene.OpenLevels(Scene.LoadLevelSelect()));
+        Scene.UnlockButton(2).UI_Button.onClick.Invoke();
+        Assert.Equal("1 2 3 4", Scene.OpenLevels(Scene.LoadLevelSelect()));
     }
 
     [Fact]
@@ -61,6 +63,8 @@ public class LevelTests
         var levelSelect = Scene.LoadLevelSelect();
         levelSelect.UnlockedAllLevels();
         Assert.Equal("1 2 3 4 5 6 7 8 9 10", Scene.OpenLevels(levelSelect));
+        Assert.Equal(10, PlayerPrefs.GetInt("LevelsUnlocked", 1));
+        levelSelect.RewardComplete();
         Assert.Equal(10, PlayerPrefs.GetInt("LevelsUnlocked", 1));
     }
 }
